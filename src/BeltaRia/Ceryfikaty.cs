@@ -7,7 +7,7 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using System.Diagnostics;
-using BeltaRia.Main;
+using static BeltaRia.Main;
 
 namespace BeltaRia
 {

@@ -4,7 +4,7 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using System.Diagnostics;
-using SigForm;
+using static CyvaLor.SigForm;
 using System.Linq;
 
 namespace CyvaLor

@@ -4,7 +4,7 @@ using System.Text;
 using System;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using SigForm;
+using static CyvaLor.SigForm;
 using System.Security.Cryptography.Xml;
 using System.Security.Cryptography.X509Certificates;
 using System.Resources;
@@ -20,7 +20,7 @@ namespace CyvaLor
             //###########################################    POBRANIE CERTYFIKATU  ########################################
             try
             {
-                Form FormCert = new SigForm.Ceryfikaty();
+                Form FormCert = new Ceryfikaty();
                 FormCert.ShowDialog();
 
                 // The single & evaluates both sides. The method stops only when no certificate

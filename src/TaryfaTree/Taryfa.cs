@@ -338,7 +338,7 @@ namespace TaryfaTree
                 {
                     // The closing call runs on its own thread because MessageBox.Show blocks this
                     // one until it is dismissed. The thread is aborted once Show returns.
-                    Thread th = new Thread(() => new EvvoTo.BlueFunctions().CloseMessageBox(10000, " "));
+                    Thread th = new Thread(() => new BlueDesign.BlueFunctions().CloseMessageBox(10000, " "));
                     th.Start();
 
                     DialogResult result = MessageBox.Show("Wpisz co najmniej to 2 znaki !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -363,7 +363,8 @@ namespace TaryfaTree
             Globals.nZnaleziono = 0;
             lblZnaleziono.Text = "Znaleziono: " + Globals.nZnaleziono.ToString();
 
-            treeView1.SelectedNode = GetNodeByText(treeView1.Nodes, txtSzukaj.Text);
+            // The walk selects each match as it passes, so the last match stays selected.
+            GetNodeByText(treeView1.Nodes, txtSzukaj.Text);
             lblZnaleziono.Visible = true;
 
             lblZnaleziono.Text = "Znaleziono: " + Globals.nZnaleziono.ToString();
@@ -462,6 +463,7 @@ namespace TaryfaTree
             if (!chkPobierzKod.Checked) Globals.cWybranoKod = ""; else Globals.cWybranoKod = txtKod.Text;
             if (!chkPobierzUJM.Checked) Globals.cWybranoUJM = ""; else Globals.cWybranoUJM = txtUjm.Text;
             if (!chkPobierzOpis.Checked) Globals.cWybranoNazwa = ""; else Globals.cWybranoNazwa = txtSzczegoly.Text;
+            Globals.cWybranoNode = treeView1.SelectedNode.Name;
 
             Close();
         }
