@@ -216,6 +216,7 @@ namespace BeltaRia
             Globals.FileToSign = "";
             Globals.FileSigned = "";
             Globals.SignMethod = 0;
+            Globals.Podpisano = false;
             return Result;
         }
 

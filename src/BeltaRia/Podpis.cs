@@ -85,6 +85,7 @@ namespace BeltaRia
                 // Only cryptographic errors are caught; file and XML errors propagate to the COM
                 // caller.
                 MessageBox.Show(Exc.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Main.Globals.Podpisano = false;
             }
         }
 
