@@ -33,24 +33,20 @@ namespace GPS.Components.Cryptography.Xades
         }
 
         /// <summary>
-        /// Returns a copy of the document with a ds:Signature appended to its root element; the
+        /// Appends a ds:Signature to the document's root element and returns the document; the
         /// signature covers the whole document and the xades:SignedProperties in its ds:Object.
         /// </summary>
-        public XmlDocument SignXades(XmlDocument document, X509Certificate2 certificate)
+        public XmlDocument SignXades(XmlDocument signedDocument, X509Certificate2 certificate)
         {
             bool sha256 = cryptType == CryptType.CAdES;
             string digestMethod = sha256 ? "http://www.w3.org/2001/04/xmlenc#sha256" : "http://www.w3.org/2000/09/xmldsig#sha1";
             HashAlgorithm certHash = sha256 ? (HashAlgorithm)SHA256.Create() : SHA1.Create();
 
-            XmlDocument signedDocument = (XmlDocument)document.Clone();
             var signedXml = new XadesSignedXml(signedDocument) { SigningKey = certificate.PrivateKey };
             signedXml.Signature.Id = "Signature-1";
-            if (sha256)
-            {
-                string rsaSha256 = "http://www.w3.org/2001/04/xmldsig-more#rsa-sha256";
-                CryptoConfig.AddAlgorithm(typeof(RSAPKCS1SHA256SignatureDescription), rsaSha256);
-                signedXml.SignedInfo.SignatureMethod = rsaSha256;
-            }
+            string rsaSha256 = "http://www.w3.org/2001/04/xmldsig-more#rsa-sha256";
+            if (sha256) CryptoConfig.AddAlgorithm(typeof(RSAPKCS1SHA256SignatureDescription), rsaSha256);
+            signedXml.SignedInfo.SignatureMethod = sha256 ? rsaSha256 : SignedXml.XmlDsigRSASHA1Url;
 
             var documentReference = new Reference("") { DigestMethod = digestMethod };
             documentReference.AddTransform(new XmlDsigEnvelopedSignatureTransform());
