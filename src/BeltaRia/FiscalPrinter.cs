@@ -278,7 +278,10 @@ namespace BeltaRia
                 if (grdTowar.Columns.Count > 0)
                     grdTowar.Columns.Clear();
 
-                grdTowar.DataSource = "";
+                // Under Mono the grid binds again when its handle is made, which drops the columns
+                // set up below, so the handle is made before binding.
+                IntPtr gridHandle = grdTowar.Handle;
+                grdTowar.DataSource = null;
                 grdTowar.DataSource = DS.Tables["Towar"].DefaultView;
 
                 foreach (DataGridViewColumn dc in grdTowar.Columns)
