@@ -74,7 +74,7 @@ namespace BeltaRia
                 }
                 else
                 {
-                    // Podpisano is reset only on this path; a successful run keeps whatever value
+                    // Podpisano is reset only on failure paths; a successful run keeps whatever value
                     // the form set.
                     MessageBox.Show("Podpis jest nie poprawny !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Main.Globals.Podpisano = false;
