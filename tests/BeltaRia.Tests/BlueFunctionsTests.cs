@@ -11,18 +11,13 @@ namespace BeltaRia.Tests
 {
     public class BlueFunctionsTests
     {
-        internal static int FreePort()
+        private static int FreePort()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             return port;
-        }
-
-        private static string TempFolder()
-        {
-            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "blue_" + Path.GetRandomFileName())).FullName;
         }
 
         [Fact]
@@ -61,7 +56,7 @@ namespace BeltaRia.Tests
         [Fact]
         public void BlueEmailSendsTheMailWithItsAttachment()
         {
-            string attachment = Path.Combine(TempFolder(), "faktura.txt");
+            string attachment = Path.Combine(Ui.TempFolder("blue"), "faktura.txt");
             File.WriteAllText(attachment, "FV 1/2026");
             using (FakeSmtp server = new FakeSmtp())
             {
@@ -90,12 +85,12 @@ namespace BeltaRia.Tests
         [Fact]
         public void BlueZipCompressesAFolderAndDecompressesIt()
         {
-            string source = TempFolder();
+            string source = Ui.TempFolder("blue");
             File.WriteAllText(Path.Combine(source, "a.txt"), "pierwszy");
             Directory.CreateDirectory(Path.Combine(source, "sub"));
             File.WriteAllText(Path.Combine(source, "sub", "b.txt"), "drugi");
-            string archive = Path.Combine(TempFolder(), "paczka.zip");
-            string target = Path.Combine(TempFolder(), "rozpakowane");
+            string archive = Path.Combine(Ui.TempFolder("blue"), "paczka.zip");
+            string target = Path.Combine(Ui.TempFolder("blue"), "rozpakowane");
 
             Assert.Equal(new[] { "1" }, new Main().BlueZip(new[] { "1", "false", "", "COMPRESS", source, archive }));
             Assert.Equal(new[] { "1" }, new Main().BlueZip(new[] { "1", "false", "", "DECOMPRESS", archive, target }));
@@ -107,7 +102,7 @@ namespace BeltaRia.Tests
         [Fact]
         public void BlueZipReportsZeroWhenNothingWasWritten()
         {
-            string target = Path.Combine(TempFolder(), "brak");
+            string target = Path.Combine(Ui.TempFolder("blue"), "brak");
 
             Assert.Equal(new[] { "0" }, new Main().BlueZip(new[] { "1", "false", "", "DECOMPRESS", "/nonexistent/paczka.zip", target }));
         }

@@ -27,8 +27,8 @@ namespace BeltaRia.Tests
             File.WriteAllText(Path.Combine(inbox, "mail1", "zamowienie.txt"), "zamówienie 1");
             File.WriteAllText(Path.Combine(inbox, "mail2", "faktura.pdf"), "faktura");
             File.WriteAllText(Path.Combine(inbox, "mail2", "cennik.csv"), "cennik");
-            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "att_" + Path.GetRandomFileName())).FullName;
-            string log = Path.Combine(folder, "..", Path.GetFileName(folder) + ".log");
+            string folder = Ui.TempFolder("att");
+            string log = Path.Combine(Ui.TempFolder("log"), "bo.log");
             string[] args = { "false", "0", "5", "FETCH", folder, log };
 
             string[] result = new Main().BlueOutlook(args);

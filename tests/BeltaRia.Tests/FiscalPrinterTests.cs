@@ -23,7 +23,7 @@ namespace BeltaRia.Tests
         [Fact]
         public void SendingTheReceiptWritesCommandAndResponseFilesAndReturnsPrinted()
         {
-            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "paragon_" + Path.GetRandomFileName())).FullName;
+            string folder = Ui.TempFolder("paragon");
             string file = Path.Combine(folder, "paragon.xml");
             File.WriteAllText(file, Receipt);
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;

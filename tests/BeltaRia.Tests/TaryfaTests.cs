@@ -12,7 +12,7 @@ namespace BeltaRia.Tests
     {
         private static string TariffFile()
         {
-            string file = Path.Combine(Path.GetTempPath(), "taryfa_" + Path.GetRandomFileName() + ".txt");
+            string file = Path.Combine(Ui.TempFolder("taryfa"), "taryfa.txt");
             File.WriteAllLines(file, new[]
             {
                 "SEKCJA XVI - MASZYNY I URZĄDZENIA",

@@ -19,7 +19,7 @@ namespace BeltaRia.Tests
 
         private static string Install()
         {
-            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "certstore_" + Path.GetRandomFileName())).FullName;
+            string folder = Ui.TempFolder("certstore");
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
             string key = Path.Combine(folder, "key.pem"), cert = Path.Combine(folder, "cert.pem"), pfx = Path.Combine(folder, "test.pfx");
             Run("openssl", $"req -x509 -newkey rsa:2048 -nodes -days 3650 -subj \"/CN=Jan Testowy/O=Firma Testowa\" -keyout {key} -out {cert}");
@@ -56,7 +56,7 @@ namespace BeltaRia.Tests
         /// <summary>A small XML document to sign, in a folder of its own.</summary>
         public static string Document()
         {
-            string file = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "sign_" + Path.GetRandomFileName())).FullName, "faktura.xml");
+            string file = Path.Combine(Ui.TempFolder("sign"), "faktura.xml");
             File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<Faktura><Numer>FV 7/2026</Numer><Kwota>123.45</Kwota></Faktura>");
             return file;
         }

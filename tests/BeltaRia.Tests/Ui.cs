@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -51,6 +52,12 @@ namespace BeltaRia.Tests
             return (string)box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                 .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))
                 .FirstOrDefault(v => v != null && (string)v != box.Text);
+        }
+
+        /// <summary>A new empty folder under the temporary folder.</summary>
+        public static string TempFolder(string prefix)
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), prefix + "_" + Path.GetRandomFileName())).FullName;
         }
 
         public static T Find<T>(Form form, string name) where T : Control

@@ -14,17 +14,12 @@ namespace BeltaRia.Tests
         /// <summary>Starts the BCP stand-in at the address in the settings, with two accounts.</summary>
         private static string StartService()
         {
-            string data = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "bcp_" + Path.GetRandomFileName())).FullName;
+            string data = Ui.TempFolder("bcp");
             File.WriteAllLines(Path.Combine(data, "accounts.txt"), new[] { "jan@firma.example;tajne;U100", "anna@firma.example;tajne;U200" });
             string port = new Uri(ConfigurationManager.AppSettings["BCP"]).Port.ToString();
             new Thread(() => BcpServer.Program.Main(new[] { port, data })) { IsBackground = true }.Start();
             Thread.Sleep(500);
             return data;
-        }
-
-        private static string Folder(string name)
-        {
-            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), name + "_" + Path.GetRandomFileName())).FullName;
         }
 
         private static string[] Call(string mode, string folder, string operation, string login, string password, string userId, string argument, string logs)
@@ -36,7 +31,7 @@ namespace BeltaRia.Tests
         [Fact]
         public void AcceptedDocumentGetsItsUpo()
         {
-            string folder = Folder("docs"), logs = Folder("logs");
+            string folder = Ui.TempFolder("docs"), logs = Ui.TempFolder("logs");
             File.WriteAllText(Path.Combine(folder, "deklaracja.xml"), "<Deklaracja><Kwota>10</Kwota></Deklaracja>");
 
             string[] accepted = Call("1", folder, "AcceptDocument", "", "", "", "deklaracja.xml", logs);
@@ -54,13 +49,13 @@ namespace BeltaRia.Tests
         [Fact]
         public void GetDocumentsSavesThePackageAndGetLostDocumentsFetchesItAgain()
         {
-            string folder = Folder("docs"), logs = Folder("logs");
+            string folder = Ui.TempFolder("docs"), logs = Ui.TempFolder("logs");
             string waiting = Directory.CreateDirectory(Path.Combine(service.Value, "users", "U200")).FullName;
             File.WriteAllText(Path.Combine(waiting, "pismo1.xml"), "<Pismo>1</Pismo>");
             File.WriteAllText(Path.Combine(waiting, "pismo2.xml"), "<Pismo>2</Pismo>");
 
             string[] documents = Call("1", folder, "GetDocuments", "anna@firma.example", "tajne", "U200", "", logs);
-            string[] lost = Call("1", Folder("lost"), "GetLostDocuments", "anna@firma.example", "tajne", "U200", "1", logs);
+            string[] lost = Call("1", Ui.TempFolder("lost"), "GetLostDocuments", "anna@firma.example", "tajne", "U200", "1", logs);
 
             Assert.Equal(new[] { "1", "1" }, new[] { documents[0], documents[1] });
             Assert.Equal("<Pismo>2</Pismo>", File.ReadAllText(Path.Combine(folder, "pismo2.xml")));
@@ -71,7 +66,7 @@ namespace BeltaRia.Tests
         [Fact]
         public void WrongPasswordReturnsTheError()
         {
-            string[] result = Call("1", Folder("docs"), "GetDocuments", "jan@firma.example", "zle", "U100", "", Folder("logs"));
+            string[] result = Call("1", Ui.TempFolder("docs"), "GetDocuments", "jan@firma.example", "zle", "U100", "", Ui.TempFolder("logs"));
 
             Assert.Equal(new[] { "-1", "", "", "Błędny login lub hasło" }, result);
         }
