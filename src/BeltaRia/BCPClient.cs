@@ -31,7 +31,6 @@ namespace BeltaRia
                 AddDocument(request, Path.GetFileName(file), File.ReadAllBytes(Path.Combine(folder, file)));
                 XmlElement response = Send(request);
                 Main.OrderID = response.GetAttribute("OrderID");
-                Main.RespDesc = response.GetAttribute("Message");
                 Main.ResultCode = "1";
                 return Main.OrderID;
             });
@@ -48,7 +47,6 @@ namespace BeltaRia
                 XmlElement request = NewRequest("GetAcceptDocumentStatus", login, password);
                 request.SetAttribute("OrderID", orderId);
                 XmlElement response = Send(request);
-                Main.RespDesc = response.GetAttribute("Message");
                 XmlElement upo = (XmlElement)response.SelectSingleNode("Document");
                 if (upo != null)
                 {
@@ -154,8 +152,8 @@ namespace BeltaRia
         }
 
         /// <summary>
-        /// Posts the request and returns the response element; a refusal by the service throws
-        /// with its message. With a tempFile the response is written there and read back.
+        /// Posts the request and returns the response element, its message going to RespDesc; a
+        /// refusal by the service throws with its message. With a tempFile the response is written there and read back.
         /// </summary>
         private static XmlElement Send(XmlElement request, string tempFile = null)
         {
@@ -178,6 +176,7 @@ namespace BeltaRia
             }
             if (response.DocumentElement.GetAttribute("Status") != "OK")
                 throw new InvalidOperationException(response.DocumentElement.GetAttribute("Message"));
+            Main.RespDesc = response.DocumentElement.GetAttribute("Message");
             return response.DocumentElement;
         }
 
@@ -187,7 +186,6 @@ namespace BeltaRia
         private static int SaveDocuments(XmlElement response, string folder)
         {
             Main.UserPackage = response.GetAttribute("Package");
-            Main.RespDesc = response.GetAttribute("Message");
             XmlNodeList documents = response.SelectNodes("Document");
             foreach (XmlElement document in documents)
                 File.WriteAllBytes(Path.Combine(folder, Path.GetFileName(document.GetAttribute("Name"))), Convert.FromBase64String(document.InnerText));
