@@ -21,6 +21,7 @@ namespace Chilkat
     public class Xml
     {
         public string Tag { get; set; }
+        public string LastErrorText { get; set; }
         public bool LoadXmlFile(string path) { throw new NotSupportedException(); }
         public bool AddAttribute(string name, string value) { throw new NotSupportedException(); }
         public bool UpdateAttrAt(string tagPath, bool autoCreate, string attrName, string attrValue) { throw new NotSupportedException(); }
@@ -63,6 +64,7 @@ namespace Chilkat
 
     public class StringBuilder
     {
+        public string LastErrorText { get; set; }
         public bool WriteFile(string path, string charset, bool emitBom) { throw new NotSupportedException(); }
         public string GetAsString() { throw new NotSupportedException(); }
     }

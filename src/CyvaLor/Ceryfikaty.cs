@@ -186,12 +186,13 @@ namespace CyvaLor
                     if (Cert == SavedUserCert && FirstStoreCertificate.NotAfter > OwnerExpirationDate)
                     {
                         UserCertificate = FirstStoreCertificate;
-                        KeySig = (RSACryptoServiceProvider)FirstStoreCertificate.PrivateKey;
+                        // A key that is not RSA, or not held by a CSP, leaves KeySig null.
+                        KeySig = FirstStoreCertificate.GetRSAPrivateKey() as RSACryptoServiceProvider;
                         SigForm.Globals.SavedUserCertHasPrivateKey = FirstStoreCertificate.HasPrivateKey;
                         SigForm.Globals.SavedUserCertThumbPrint = FirstStoreCertificate.Thumbprint.ToString();
 
                         if (UserCertificate.FriendlyName == "")
-                            CertArr[0] = UserCertificate.Subject.Substring(UserCertificate.Subject.IndexOf("CN="));
+                            CertArr[0] = UserCertificate.Subject.Substring(Math.Max(0, UserCertificate.Subject.IndexOf("CN=")));
                         else
                             CertArr[0] = UserCertificate.FriendlyName;
                         CertArr[1] = UserCertificate.Issuer;
@@ -240,7 +241,7 @@ namespace CyvaLor
 
             // The focused row's Lp column drives which certificate ReloadForm loads.
             Int32.TryParse(lstViewListCert.Items[lstViewListCert.FocusedItem.Index].SubItems[1].Text, out SigForm.Globals.SavedUserCertLp);
-            SigForm.Globals.SavedUserCertFriendlyName = lstViewListCert.Items[lstViewListCert.FocusedItem.Index].SubItems[1].Text;
+            SigForm.Globals.SavedUserCertFriendlyName = lstViewListCert.Items[lstViewListCert.FocusedItem.Index].SubItems[2].Text;
 
             ReloadForm();
         }

@@ -61,7 +61,12 @@ namespace CyvaLor
             //  added.
 
             //  Load the XML to be signed.
-            sigContentXml.LoadXmlFile(filetosign);
+            success = sigContentXml.LoadXmlFile(filetosign);
+            if (success != true)
+            {
+                System.Windows.Forms.MessageBox.Show(sigContentXml.LastErrorText, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return;
+            }
 
             Chilkat.XmlDSigGen gen = new Chilkat.XmlDSigGen();
             // The signature goes inside the root element, so the output is the original document
@@ -263,6 +268,11 @@ namespace CyvaLor
             // The signed file is written before verification. A signature that later fails to
             // verify still leaves this file on disk.
             success = sbXml.WriteFile(fileSigned, "utf-8", false);
+            if (success != true)
+            {
+                System.Windows.Forms.MessageBox.Show(sbXml.LastErrorText, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return;
+            }
 
             if (nMode == 1) System.Windows.Forms.MessageBox.Show(sbXml.GetAsString(), "Information", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
 

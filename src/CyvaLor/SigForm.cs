@@ -96,12 +96,13 @@ namespace CyvaLor
             AddSufixToSignedFile(txtPathToFile.Text);
             ReloadForm();
 
-            // Mode 0 signs and closes with no user step. A message box from the XML check or from
-            // signing still blocks until it is dismissed.
+            // Mode 0 signs and closes with no user step, but only when the XML check left Podpisz
+            // enabled. A message box from the XML check or from signing still blocks until it is
+            // dismissed.
             if (Globals.MainMode == 0)
             {
                 //podpisz
-                cmdSign_Click(null, null);
+                if (cmdSign.Enabled) cmdSign_Click(null, null);
                 //wyjdz
                 cmdExit_Click(sender, e);
             }
@@ -137,10 +138,11 @@ namespace CyvaLor
                 // Both resolvers are null so that external DTDs and entities are not fetched while
                 // loading.
                 XMLDoc.XmlResolver = null;
-                XmlTextReader r = new XmlTextReader(FileName);
-                r.XmlResolver = null;
-                XMLDoc.Load(r);
-                r.Close();
+                using (XmlTextReader r = new XmlTextReader(FileName))
+                {
+                    r.XmlResolver = null;
+                    XMLDoc.Load(r);
+                }
 
                 //sprawdz czy podpisany lub nie-xml
                 //Signature
@@ -275,13 +277,15 @@ namespace CyvaLor
         private void cmbFileChoice_Click(object sender, EventArgs e)
         {
             string tFile = FileChoice("", "*.xml");
+            // A cancelled dialog keeps the file, the signed file and the signing state as they are.
             if (tFile != "")
             {
                 txtPathToFile.Text = tFile;
                 txtPathToSignedFile.Text = tFile;
+                Globals.Podpisano = false;
+                AddSufixToSignedFile(txtPathToFile.Text);
+                ReloadForm();
             }
-            AddSufixToSignedFile(txtPathToFile.Text);
-            ReloadForm();
         }
 
         private void cmdClear_Click(object sender, EventArgs e)

@@ -133,10 +133,11 @@ namespace CyvaLor
             doc.PreserveWhitespace = false;
 
             //Load the passed XML file using it's name.
-            XmlTextReader xtr = new XmlTextReader(FileName);
-            xtr.XmlResolver = null;
-            doc.Load(xtr);
-            xtr.Close();
+            using (XmlTextReader xtr = new XmlTextReader(FileName))
+            {
+                xtr.XmlResolver = null;
+                doc.Load(xtr);
+            }
 
             //###########################################    PODPISYWANIE        ########################################
             // Create a SignedXml object.
@@ -210,9 +211,8 @@ namespace CyvaLor
                 qualifyingProperties = doc.CreateElement("xades", "QualifyingProperties", qpNameSpace);
                 qualifyingProperties.SetAttribute("Target", "#Signature-Id-1");
 
-                // The element name carries the "-1" suffix, and its Id is not added as a reference
-                // here.
-                signedProperties = doc.CreateElement("xades", "SignedProperties-1", qpNameSpace);
+                // Its Id is not added as a reference here.
+                signedProperties = doc.CreateElement("xades", "SignedProperties", qpNameSpace);
                 signedProperties.SetAttribute("Id", "SignedProperties-1");
 
                 XmlElement signedSignatureProperties = doc.CreateElement("xades", "SignedSignatureProperties", qpNameSpace);
@@ -239,11 +239,11 @@ namespace CyvaLor
                 byte[] hash = sha1.ComputeHash(cert.RawData);
 
                 // add DigestMethod element
-                XmlElement digestMethod = doc.CreateElement("ds", "DigestMethod", qpNameSpace);
+                XmlElement digestMethod = doc.CreateElement("ds", "DigestMethod", "http://www.w3.org/2000/09/xmldsig#");
                 digestMethod.SetAttribute("Algorithm", "http://www.w3.org/2000/09/xmldsig#sha1");
 
                 // add DigestValue element
-                XmlElement digestValue = doc.CreateElement("ds", "DigestValue", qpNameSpace);
+                XmlElement digestValue = doc.CreateElement("ds", "DigestValue", "http://www.w3.org/2000/09/xmldsig#");
                 digestValue.InnerText = Convert.ToBase64String(hash);
 
                 certDigest.AppendChild(digestMethod);
@@ -254,7 +254,8 @@ namespace CyvaLor
                 XmlElement issuerName = doc.CreateElement("ds", "X509IssuerName", "http://www.w3.org/2000/09/xmldsig#");
                 issuerName.InnerText = cert.IssuerName.Name;
                 XmlElement serialNo = doc.CreateElement("ds", "X509SerialNumber", "http://www.w3.org/2000/09/xmldsig#");
-                serialNo.InnerText = cert.SerialNumber;
+                // The serial number is written as a decimal integer; SerialNumber gives it in hex.
+                serialNo.InnerText = System.Numerics.BigInteger.Parse("0" + cert.SerialNumber, System.Globalization.NumberStyles.HexNumber).ToString();
 
                 issuerSerial.AppendChild(issuerName);
                 issuerSerial.AppendChild(serialNo);
