@@ -363,8 +363,7 @@ namespace TaryfaTree
             Globals.nZnaleziono = 0;
             lblZnaleziono.Text = "Znaleziono: " + Globals.nZnaleziono.ToString();
 
-            // The walk selects each match as it passes, so the last match stays selected.
-            GetNodeByText(treeView1.Nodes, txtSzukaj.Text);
+            treeView1.SelectedNode = GetNodeByText(treeView1.Nodes, txtSzukaj.Text);
             lblZnaleziono.Visible = true;
 
             lblZnaleziono.Text = "Znaleziono: " + Globals.nZnaleziono.ToString();
@@ -405,17 +404,18 @@ namespace TaryfaTree
                     treeView1.SelectedNode = LNode;
                 }
                 // This flag is never set, so every node's subtree is searched and every match
-                // anywhere in the tree is counted and coloured.
+                // anywhere in the tree is counted and coloured. A match in a subtree replaces the
+                // one found so far, so the last match in the walk is returned.
                 if (!LEntirelySearchResultIsOnce)
                 {
-                    LWantedNode = GetNodeByText(LNode.Nodes, searchtext);
-                    if (LWantedNode != null)
+                    TreeNode LChildNode = GetNodeByText(LNode.Nodes, searchtext);
+                    if (LChildNode != null)
                     {
-                        return LWantedNode;
+                        LWantedNode = LChildNode;
                     }
                 }
             }
-            return null;
+            return LWantedNode;
         }
         #endregion
 
