@@ -203,15 +203,15 @@ namespace BeltaRia
                     {
 
                         UserCertificate = userCert;
-                        KeySig = (RSACryptoServiceProvider)userCert.PrivateKey;
+                        // A key that is not RSA, or not held by a CSP, leaves KeySig null.
+                        KeySig = userCert.GetRSAPrivateKey() as RSACryptoServiceProvider;
                         Globals.SavedUserCertHasPrivateKey = userCert.HasPrivateKey;
 
                         Globals.SavedUserCertThumbPrint = userCert.Thumbprint.ToString();
 
-                        // With no friendly name, the owner is the subject from "CN=" onwards. A
-                        // subject without "CN=" makes Substring(-1) throw
-                        // ArgumentOutOfRangeException.
-                        if (UserCertificate.FriendlyName == "") wybCert[0] = UserCertificate.Subject.Substring(UserCertificate.Subject.IndexOf("CN=")); else wybCert[0] = UserCertificate.FriendlyName;
+                        // With no friendly name, the owner is the subject from "CN=" onwards, or the
+                        // whole subject when it has no "CN=".
+                        if (UserCertificate.FriendlyName == "") wybCert[0] = UserCertificate.Subject.Substring(Math.Max(0, UserCertificate.Subject.IndexOf("CN="))); else wybCert[0] = UserCertificate.FriendlyName;
                         wybCert[1] = UserCertificate.Issuer;
                         wybCert[2] = UserCertificate.NotAfter.ToString();
                         wybCert[3] = UserCertificate.SerialNumber;
@@ -257,7 +257,7 @@ namespace BeltaRia
             // Use the store position from column 1, because the row index skips unlisted
             // certificates.
             Int32.TryParse(lstViewListCert.Items[lstViewListCert.FocusedItem.Index].SubItems[1].Text, out Globals.SavedUserCertLp);
-            Globals.SavedUserCertFriendlyName = (lstViewListCert.Items[lstViewListCert.FocusedItem.Index].SubItems[1].Text);
+            Globals.SavedUserCertFriendlyName = (lstViewListCert.Items[lstViewListCert.FocusedItem.Index].SubItems[2].Text);
 
             ReloadForm();        
         }

@@ -82,9 +82,9 @@ namespace BeltaRia
             if (PrinterConnected)
             {
                 int err = DisconnectPrinter(); 
-                // The receipt flag is handed to Main.FiscalPrinterResult only after a clean
-                // disconnect. If Disconnect returns an error code, it is not handed over.
-                if (err == 0)
+                // The receipt flag is handed to Main.FiscalPrinterResult after a clean disconnect,
+                // and always once a receipt was printed, whatever Disconnect returns.
+                if (err == 0 || ReceiptPrinted == "1")
                     Main.FiscalPrinterResult = ReceiptPrinted;
             }
         }
@@ -205,9 +205,10 @@ namespace BeltaRia
                 XmlNodeList nodeLst;
                 int i = 0;
 
-                FileStream F = new FileStream(file, FileMode.Open, FileAccess.Read);
-                xmlDoc.Load(F);
-                F.Close();
+                using (FileStream F = new FileStream(file, FileMode.Open, FileAccess.Read))
+                {
+                    xmlDoc.Load(F);
+                }
 
                 nodeLst = xmlDoc.GetElementsByTagName("Paragon");
 
@@ -262,8 +263,8 @@ namespace BeltaRia
                     //-- Ustawienie parametrów dotyczących stopki paragonu
                     XmlNodeList nodeLstStopka = xmlDoc.SelectNodes("//Stopka");
                     txtStopka1.Text = nodeLstStopka[0].Attributes["Reklama1"].Value;
-                    // Hiding does not clear the text. When the attribute holds "Reklama" it is
-                    // still non-empty and is still sent as a footer line with the receipt.
+                    // Hiding does not clear the text; PrintToFile leaves the "Reklama" placeholder
+                    // out of the receipt.
                     txtStopka1.Visible = (txtStopka1.Text != "Reklama");
                 }
 
@@ -563,8 +564,8 @@ namespace BeltaRia
         {
             try
             {
-                // The check is against "" only.
-                if (PrinterCommand == "") throw new Exception("Brak określnego zadania do wykonania !");
+                // A command never set (null) counts as none, as "" does.
+                if (String.IsNullOrEmpty(PrinterCommand)) throw new Exception("Brak określnego zadania do wykonania !");
 
                 String cDir = Path.GetDirectoryName(XMLFile);
 
@@ -867,7 +868,7 @@ namespace BeltaRia
                                 }
 
                                 //-- Dodatkowy tekst w stopce paragonu fiskalnego, zostanie automatycznie po zakończneu paragonu
-                                if (txtStopka1.Text != "")
+                                if (txtStopka1.Text != "" && txtStopka1.Text != "Reklama")
                                 {
                                     CommandStr = "ftrinfoset; tx" + txtStopka1.Text + "\t" + "lb0";
                                     txlines.Add(CommandStr);
@@ -1364,9 +1365,9 @@ namespace BeltaRia
         {
             // Converts with the current culture and keeps two decimals, e.g. "12,5" → "12,50" and
             // "12" → "12,00". Once the comma is stripped these become "1250" and "1200". Text that
-            // does not parse throws here.
+            // does not parse, such as a lone comma, becomes "0,00".
             if (((TextBox)sender).Text != "")
-                ((TextBox)sender).Text = Convert.ToDouble( ((TextBox)sender).Text).ToString("0.00");
+                ((TextBox)sender).Text = (Double.TryParse(((TextBox)sender).Text, out double kwota) ? kwota : 0).ToString("0.00");
         }
     }
 }

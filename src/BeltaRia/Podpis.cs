@@ -121,11 +121,12 @@ namespace BeltaRia
             // Whitespace is dropped on load, so the signed output is re-serialized without the
             // original formatting.
             doc.PreserveWhitespace = false;
-            XmlTextReader reader = new XmlTextReader(FileName);
-            // No resolver, so external entities and DTDs in the input are not fetched.
-            reader.XmlResolver = null;
-            doc.Load(reader);
-            reader.Close();
+            using (XmlTextReader reader = new XmlTextReader(FileName))
+            {
+                // No resolver, so external entities and DTDs in the input are not fetched.
+                reader.XmlResolver = null;
+                doc.Load(reader);
+            }
 
             SignedXml signedXml = new SignedXml(doc);
             if (Main.Globals.SignMethod==1)

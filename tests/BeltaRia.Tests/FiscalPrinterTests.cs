@@ -15,7 +15,7 @@ namespace BeltaRia.Tests
   <Nabywca NIP="""" />
   <Kasjer Login=""Anna"" />
   <Platnosc Gotowka=""11,00"" Karta="""" Przelew="""" Inna="""" Waluta=""PLN"" />
-  <Stopka Reklama1=""Reklama"" />
+  <Stopka Reklama1=""Dziekujemy"" />
   <Towar><Lp>1</Lp><Nazwa>Chleb</Nazwa><PLU>100</PLU><Ilosc>2</Ilosc><Cena>3,50</Cena><Jm>szt</Jm><Wartosc>7,00</Wartosc><Vat>5</Vat></Towar>
   <Towar><Lp>2</Lp><Nazwa>Kawa</Nazwa><PLU>200</PLU><Ilosc>1</Ilosc><Cena>4,00</Cena><Jm>szt</Jm><Wartosc>4,00</Wartosc><Vat>zw</Vat></Towar>
 </Paragon>";
@@ -54,10 +54,30 @@ namespace BeltaRia.Tests
                 "trline; naKawa\til1\tpr400\twa400\tvt7",
                 "trpayment; ty0\twa1100\tre0",
                 "trend; to1100\tfp1100\tre0\tfe0",
-                "ftrinfoset; txReklama\tlb0",
+                "ftrinfoset; txDziekujemy\tlb0",
                 "trftrend; \"\"",
             }, File.ReadAllLines(Path.Combine(folder, "POSNET_Paragon.txt")));
             Assert.Contains("trftrend\t", File.ReadAllLines(Path.Combine(folder, "POSNET_PrinterResponse.txt")));
+        }
+
+        [Fact]
+        public void AnAmountOfOnlyACommaBecomesZeroWhenItsBoxIsLeft()
+        {
+            string file = Path.Combine(Ui.TempFolder("paragon"), "paragon.xml");
+            File.WriteAllText(file, Receipt);
+            string amount = null;
+            using (new Ui(form =>
+            {
+                if (Ui.IsMessageBox(form) || Form.ActiveForm != form) return;
+                TextBox gotowka = Ui.Find<TextBox>(form, "txtGotowka");
+                if (form.ActiveControl != gotowka) { gotowka.Text = ","; form.ActiveControl = gotowka; return; }
+                form.ActiveControl = Ui.Find<TextBox>(form, "txtKarta");
+                amount = gotowka.Text;
+                Ui.Find<Button>(form, "cmbExit").PerformClick();
+            }))
+                new Main().BlueFiscalPrinter(new[] { "1", file });
+
+            Assert.Equal(0.0.ToString("0.00"), amount);
         }
 
         [Fact]
