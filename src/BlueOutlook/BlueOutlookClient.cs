@@ -146,7 +146,7 @@ namespace BlueOutlook
                                 string s = "Aktualny : {0} \n Poprzedni: {1} \n Rezultat: {2}";
                                 lastY = DateTime.Now;
                                 lastY = lastY.AddMinutes(-1 * iTimer);
-                                lastY = lastY.AddSeconds(5);
+                                lastY = lastY.AddSeconds(15);
                                 s = string.Format(s, lastY.ToString(), lastLog.ToString(), bRet.ToString());
                                 DialogResult dr = MessageBox.Show(s);
                             }
