@@ -62,9 +62,9 @@ namespace BeltaRia.Tests
             bool keptOnCancel = false, shownForOther = true;
             using (new Ui(form =>
             {
-                Button Click(string name) => Ui.Find<Button>(form, name);
+                Button ButtonNamed(string name) => Ui.Find<Button>(form, name);
                 if (Ui.IsMessageBox(form)) form.Close();
-                else if (form is CyvaLor.Ceryfikaty) Click("cmdWybierz").PerformClick();
+                else if (form is CyvaLor.Ceryfikaty) ButtonNamed("cmdWybierz").PerformClick();
                 else if (form.GetType().Name == "DialogForm" && step == 2) { step = 3; form.Close(); }
                 else if (form.GetType().Name == "DialogForm" && step == 4)
                 {
@@ -73,10 +73,10 @@ namespace BeltaRia.Tests
                     form.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
                 }
                 else if (!(form is CyvaLor.SigForm)) return;
-                else if (step == 0) { step = 1; form.BeginInvoke((Action)(() => Click("cmdSign").PerformClick())); }
-                else if (step == 1 && File.Exists(signed)) { step = 2; form.BeginInvoke((Action)(() => Click("cmbFileChoice").PerformClick())); }
-                else if (step == 3) { step = 4; keptOnCancel = File.Exists(signed); form.BeginInvoke((Action)(() => Click("cmbFileChoice").PerformClick())); }
-                else if (step == 5) { step = 6; shownForOther = Click("cmdShow").Enabled; Click("cmdExit").PerformClick(); }
+                else if (step == 0) { step = 1; form.BeginInvoke((Action)(() => ButtonNamed("cmdSign").PerformClick())); }
+                else if (step == 1 && File.Exists(signed)) { step = 2; form.BeginInvoke((Action)(() => ButtonNamed("cmbFileChoice").PerformClick())); }
+                else if (step == 3) { step = 4; keptOnCancel = File.Exists(signed); form.BeginInvoke((Action)(() => ButtonNamed("cmbFileChoice").PerformClick())); }
+                else if (step == 5) { step = 6; shownForOther = ButtonNamed("cmdShow").Enabled; ButtonNamed("cmdExit").PerformClick(); }
             }))
                 new Main().CyvaLorature(new[] { "false", "1", "", "", serial, "SHA1", "XML-DSIG", file });
 
