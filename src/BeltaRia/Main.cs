@@ -26,8 +26,7 @@ namespace BeltaRia
             // Runs on every COM activation, so the version details in Globals describe the
             // assembly actually loaded rather than the static defaults.
             CurrentDirPath = Environment.CurrentDirectory;
-            Assembly Ass = Assembly.GetExecutingAssembly();
-            FileVersionInfo FVer = FileVersionInfo.GetVersionInfo(Ass.Location);
+            FileVersionInfo FVer = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location);
             Globals.btTitle= Path.GetFileName(FVer.FileName);
             Globals.btVersion = FVer.FileVersion;
             Globals.btPath= Path.GetDirectoryName(FVer.FileName); 
@@ -415,9 +414,7 @@ namespace BeltaRia
                 {
                     case "SEND":
                         {
-                            var bts = new BlueDesign.BlueFunctions();
-                            var x = bts.BlueEmailSent(args);
-                            Globals.BlueEmailResult = x;
+                            Globals.BlueEmailResult = new BlueDesign.BlueFunctions().BlueEmailSent(args);
                             break;
                         }
                     case "RECEIVE":
@@ -447,7 +444,7 @@ namespace BeltaRia
                     Task t = new Task(() => { new BlueDesign.BlueFunctions().BlueZip(args); });
                     t.Start();
                  }
-                else { var x = new BlueDesign.BlueFunctions().BlueZip(args); }
+                else { new BlueDesign.BlueFunctions().BlueZip(args); }
       
                 // Success is judged only by the target (args[5]) existing afterwards, so a file or
                 // folder left by an earlier run also gives "1".
@@ -494,9 +491,8 @@ namespace BeltaRia
             if (args.Length != 0)
             {
                 Mode = args[0];
-                String SomeArgs = args[1];
 
-                FiscalPrinter frmFiscalPrinter = new FiscalPrinter(Mode, SomeArgs);
+                FiscalPrinter frmFiscalPrinter = new FiscalPrinter(Mode, args[1]);
                 // Application.Run blocks until the form closes; the results are read only after
                 // that.
                 Application.Run(frmFiscalPrinter);
