@@ -19,7 +19,6 @@ namespace BeltaRia
 
         public Podpis()
         {
-            OpenFileDialog openDialog = new OpenFileDialog();
         }
 
         /// <summary>
@@ -100,9 +99,7 @@ namespace BeltaRia
             if (Main.Globals.FileToSign.Length > 0 && Main.Globals.FileSigned=="")
             {
                 // The ".xml" extension is always used, whatever the source extension was.
-                string FileToSignedPath = System.IO.Path.ChangeExtension(Main.Globals.FileToSign, null) + sSufix + ".xml";
-
-                Main.Globals.FileSigned = FileToSignedPath;
+                Main.Globals.FileSigned = System.IO.Path.ChangeExtension(Main.Globals.FileToSign, null) + sSufix + ".xml";
                 if (System.IO.File.Exists(Main.Globals.FileSigned))
                 {
                     System.IO.File.Delete(Main.Globals.FileSigned);
@@ -164,16 +161,14 @@ namespace BeltaRia
             }
 
 
-            KeyInfo KeyIndo = new KeyInfo();
+            KeyInfo keyInfo = new KeyInfo();
             KeyInfoX509Data clause = new KeyInfoX509Data(cert);
             // KeyInfo carries both the certificate and its issuer plus serial number, so a
             // verifier can find the certificate either way.
             clause.AddIssuerSerial(cert.Issuer, cert.GetSerialNumberString());
-            KeyIndo.AddClause(clause);
+            keyInfo.AddClause(clause);
 
-            KeyInfoName KeyName = new KeyInfoName();            
-            RSACryptoServiceProvider ExportKey = (RSACryptoServiceProvider)cert.PublicKey.Key;
-            signedXml.KeyInfo = KeyIndo;
+            signedXml.KeyInfo = keyInfo;
 
             signedXml.ComputeSignature();
 
