@@ -21,12 +21,11 @@ namespace BlueOutlook
         private string _ErrorMessage = "";
         public void ShowErrorMessage(string method)
         {
-            string oo = "3";
-            if (oo.Contains(BlueOutlookForm.Globals.cMainMode))
+            if ("3".Contains(BlueOutlookForm.Globals.cMainMode))
             {
-                System.Threading.Thread test = new System.Threading.Thread(() => new BlueFunctions().CloseMessageBox(10000, " ")); test.Start();
-                DialogResult res = MessageBox.Show(_ErrorMessage, method + "-Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                test.Abort();
+                System.Threading.Thread closer = new System.Threading.Thread(() => new BlueFunctions().CloseMessageBox(10000, " ")); closer.Start();
+                MessageBox.Show(_ErrorMessage, method + "-Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                closer.Abort();
             }
         }
         private string WczytajWiadomosciPending = "0";
@@ -38,12 +37,11 @@ namespace BlueOutlook
         public void BlueOutlookInTimer(string[] args)
         {
             string timer = args[2];
-            int iTimer = 1;
-            iTimer *= 60000;
+            int iTimer = 60000;
             BlueOutlookForm.Globals.nTimer = iTimer;
             if (args[1] == "4")
             {
-                DialogResult dr = MessageBox.Show(timer);
+                MessageBox.Show(timer);
             }
             BlueOutlookGo(timer,args);
             aTimer = new System.Timers.Timer();
@@ -78,14 +76,14 @@ namespace BlueOutlook
                 {
                     do
                     {
-                        var t = new Task(() => { BlueOutlookForm bof = new BlueOutlookForm(args); });
+                        var t = new Task(() => { new BlueOutlookForm(args); });
                         t.Start();
                         // Waits at most one second, and the form task may still be running
                         // afterwards.
                         t.Wait(1000);
                         if (args[1] == "4")
                         {
-                            DialogResult dr = MessageBox.Show("Pobrano !");
+                            MessageBox.Show("Pobrano !");
                         }
                         // Another pass is made only while the pending value is something other
                         // than empty or "0". It is reset after every pass, so each further pass
@@ -135,20 +133,20 @@ namespace BlueOutlook
                         if (str != "")
                         {
                             DateTime lastLog = DateTime.ParseExact(str, "dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
-                            DateTime lastY = DateTime.Now;
+                            DateTime cutoff = DateTime.Now;
                             // With iTimer 5 and now 12:00:00 the cutoff is 11:55:15. A log time of
                             // 11:55:10 gives true, and 11:55:20 gives false.
-                            lastY = lastY.AddMinutes(-1 * iTimer);
-                            lastY = lastY.AddSeconds(15);
-                            bRet = lastY > lastLog;
+                            cutoff = cutoff.AddMinutes(-1 * iTimer);
+                            cutoff = cutoff.AddSeconds(15);
+                            bRet = cutoff > lastLog;
                             if (args[1] == "4")
                             {
                                 string s = "Aktualny : {0} \n Poprzedni: {1} \n Rezultat: {2}";
-                                lastY = DateTime.Now;
-                                lastY = lastY.AddMinutes(-1 * iTimer);
-                                lastY = lastY.AddSeconds(15);
-                                s = string.Format(s, lastY.ToString(), lastLog.ToString(), bRet.ToString());
-                                DialogResult dr = MessageBox.Show(s);
+                                cutoff = DateTime.Now;
+                                cutoff = cutoff.AddMinutes(-1 * iTimer);
+                                cutoff = cutoff.AddSeconds(15);
+                                s = string.Format(s, cutoff.ToString(), lastLog.ToString(), bRet.ToString());
+                                MessageBox.Show(s);
                             }
                         }
                     }
@@ -156,7 +154,7 @@ namespace BlueOutlook
             }
             catch (Exception e)
             {
-                DialogResult res = MessageBox.Show(e.Message, MethodBase.GetCurrentMethod().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(e.Message, MethodBase.GetCurrentMethod().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return bRet;
         }
