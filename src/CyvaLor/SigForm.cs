@@ -234,7 +234,6 @@ namespace CyvaLor
 
         public string FileChoice(string directory, string ext)
         {
-            int tLen = -1;
             string tFile = "";
             OpenFileDialog FileDialog = new OpenFileDialog();
             FileDialog.Title = "Wybierz plik";
@@ -246,14 +245,12 @@ namespace CyvaLor
                 FileDialog.InitialDirectory = directory;
             }
 
-            DialogResult tRes = FileDialog.ShowDialog();
-            if (tRes == DialogResult.OK)
+            if (FileDialog.ShowDialog() == DialogResult.OK)
             {
                 tFile = FileDialog.FileName;
                 try
                 {
-                    string t = File.ReadAllText(tFile);
-                    tLen = t.Length;
+                    File.ReadAllText(tFile);
                 }
                 catch (IOException) { }
             }

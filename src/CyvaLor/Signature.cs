@@ -68,7 +68,7 @@ namespace CyvaLor
                     doc.Load(SigForm.Globals.FileToSign);
 
                     XmlDocument signedDoc = Xades.SignXades(doc, UserCertificate);
-                    signedDoc.Save(String.Format("{0}", SigForm.Globals.FileSigned));
+                    signedDoc.Save(SigForm.Globals.FileSigned);
                     // Podpisano stays unchanged when the file is missing. This branch never
                     // verifies the signature.
                     if (File.Exists(SigForm.Globals.FileSigned))
@@ -97,10 +97,9 @@ namespace CyvaLor
                     SignXmlFile(SigForm.Globals.FileToSign, SigForm.Globals.FileSigned, UserCertificate, KeySig);
 
 
-                    bool Sprawdzono = false;
                     // Verification reads the written file back, so it also checks the saved bytes
                     // and prefixes.
-                    Sprawdzono = VerifyXmlFile(SigForm.Globals.FileSigned);
+                    bool Sprawdzono = VerifyXmlFile(SigForm.Globals.FileSigned);
                     if (Sprawdzono)
                     {
                         if (File.Exists(SigForm.Globals.FileSigned))
@@ -155,11 +154,8 @@ namespace CyvaLor
             
 
 
-            string SignatureId;
             // This Id must match the QualifyingProperties Target "#Signature-Id-1" set below.
-            SignatureId = "Signature-Id-1";
-
-            signedXml.Signature.Id = SignatureId;
+            signedXml.Signature.Id = "Signature-Id-1";
             signedXml.SignedInfo.CanonicalizationMethod = SignedXml.XmlDsigC14NWithCommentsTransformUrl;
 
 
@@ -408,10 +404,7 @@ namespace CyvaLor
 
             // CheckSignature uses the key from KeyInfo in the file, so it confirms integrity, not
             // trust in the certificate.
-            if (signedXml.CheckSignature())
-                return true;
-            else
-                return false;
+            return signedXml.CheckSignature();
 
         }
 
