@@ -55,7 +55,7 @@ namespace BeltaRia
         private void CertyfikatyForm_Load(object sender, EventArgs e)
         {
              
-            Text = Globals.btTitle + new string(' ', 1) + "Podpis";
+            Text = Globals.btTitle + " Podpis";
             lblAppSignature.Text = Globals.btFooter;
 
             ReloadForm();
@@ -89,7 +89,6 @@ namespace BeltaRia
         public void GetCertyficatesList()
         {
             X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-            DateTime dateTimeThen = DateTime.Now;
 
             int i = 1;
 
@@ -155,7 +154,7 @@ namespace BeltaRia
                 for (Int32 subItm = 0; subItm < lstViewListCert.Columns.Count; subItm++)
                 {
 
-                    String strz = itm.SubItems[subItm].Text.ToString();
+                    String strz = itm.SubItems[subItm].Text;
                     DateTime dt;
 
                     // Because | binds tighter than &&, a cell must parse as a date before it can
@@ -207,7 +206,7 @@ namespace BeltaRia
                         KeySig = userCert.GetRSAPrivateKey() as RSACryptoServiceProvider;
                         Globals.SavedUserCertHasPrivateKey = userCert.HasPrivateKey;
 
-                        Globals.SavedUserCertThumbPrint = userCert.Thumbprint.ToString();
+                        Globals.SavedUserCertThumbPrint = userCert.Thumbprint;
 
                         // With no friendly name, the owner is the subject from "CN=" onwards, or the
                         // whole subject when it has no "CN=".
@@ -252,7 +251,6 @@ namespace BeltaRia
         private void lstViewListCert_SelectedIndexChanged_1(object sender, EventArgs e)
         {
             if (lstViewListCert.FocusedItem == null) return;
-            var supIndex = lstViewListCert.FocusedItem.Index + 1;
 
             // Use the store position from column 1, because the row index skips unlisted
             // certificates.

@@ -27,7 +27,7 @@ namespace CyvaLor
 
         private void CertyfikatyForm_Load(object sender, EventArgs e)
         {
-            this.Text = SigForm.Globals.btTitle + new string(' ', 1) + "- Wybierz certyfikat";
+            this.Text = SigForm.Globals.btTitle + " - Wybierz certyfikat";
             lblAppSignature.Text = SigForm.Globals.btFooter;
 
             ReloadForm();
@@ -113,7 +113,7 @@ namespace CyvaLor
 
                     // Serial numbers are compared case-insensitively. On a match, SavedUserCertLp
                     // takes the row's store position from column 1.
-                    if (item.SubItems[4].Text.ToString().ToUpper() == SigForm.Globals.SavedUserCertNo.ToString().ToUpper())
+                    if (item.SubItems[4].Text.ToUpper() == SigForm.Globals.SavedUserCertNo.ToUpper())
                     {
                         item.Selected = true;
                         Int32.TryParse(item.SubItems[1].Text, out SigForm.Globals.SavedUserCertLp);
@@ -125,7 +125,7 @@ namespace CyvaLor
                 // already expired certificate ends up gray, not purple.
                 for (int iData = 0; iData < lstViewListCert.Columns.Count; iData++)
                 {
-                    String strData = item.SubItems[iData].Text.ToString();
+                    String strData = item.SubItems[iData].Text;
                     DateTime outDate;
                     if (DateTime.TryParse(strData, out outDate))
                     {
@@ -161,7 +161,7 @@ namespace CyvaLor
         public void GetUserCertyficate(int SavedUserCert, ref RSACryptoServiceProvider KeySig, ref X509Certificate2 UserCertificate, bool ShowListCert)
         {
             X509Store CertStore = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-            DateTime OwnerExpirationDate = DateTime.Now;
+            DateTime DateNow = DateTime.Now;
 
             try
             {
@@ -175,21 +175,21 @@ namespace CyvaLor
 
                 // Reset before the search; it stays false if no certificate matches.
                 SigForm.Globals.SavedUserCertValid = false;
-                int Cert = 0;
+                int Lp = 0;
 
-                foreach (X509Certificate2 FirstStoreCertificate in CertStore.Certificates)
+                foreach (X509Certificate2 storeCertificate in CertStore.Certificates)
                 {
-                    Cert++;
+                    Lp++;
                     // Matches by store position, not by serial number. It also requires NotAfter
                     // to be in the future, so a listed certificate that expired within the last 30
                     // days never fills the details and keeps Save disabled.
-                    if (Cert == SavedUserCert && FirstStoreCertificate.NotAfter > OwnerExpirationDate)
+                    if (Lp == SavedUserCert && storeCertificate.NotAfter > DateNow)
                     {
-                        UserCertificate = FirstStoreCertificate;
+                        UserCertificate = storeCertificate;
                         // A key that is not RSA, or not held by a CSP, leaves KeySig null.
-                        KeySig = FirstStoreCertificate.GetRSAPrivateKey() as RSACryptoServiceProvider;
-                        SigForm.Globals.SavedUserCertHasPrivateKey = FirstStoreCertificate.HasPrivateKey;
-                        SigForm.Globals.SavedUserCertThumbPrint = FirstStoreCertificate.Thumbprint.ToString();
+                        KeySig = storeCertificate.GetRSAPrivateKey() as RSACryptoServiceProvider;
+                        SigForm.Globals.SavedUserCertHasPrivateKey = storeCertificate.HasPrivateKey;
+                        SigForm.Globals.SavedUserCertThumbPrint = storeCertificate.Thumbprint;
 
                         if (UserCertificate.FriendlyName == "")
                             CertArr[0] = UserCertificate.Subject.Substring(Math.Max(0, UserCertificate.Subject.IndexOf("CN=")));
