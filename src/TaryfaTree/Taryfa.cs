@@ -158,8 +158,7 @@ namespace TaryfaTree
                        strNode9 = "",
                        strNode10 = "";
 
-                char chTab = '\u0009';
-                string strNodeText = "";
+                char chTab = '\t';
                 string lineTrimmd = "";
 
                 nodeTaryfa = treeView1.Nodes.Add(RootTaryfa, "Taryfa celna");
@@ -199,7 +198,6 @@ namespace TaryfaTree
 
                         i2++;
                         strNode2 = strNode1 + "S" + i2.ToString();
-                        strNodeText = "Sekcja " + i2.ToString() + " - " + line;
 
                         if (nodes.Length != 0)
                             nodes[0].Nodes.Add(strNode2, lineTrimmd);
@@ -213,7 +211,6 @@ namespace TaryfaTree
 
                         i3++;
                         strNode3 = strNode2 + "D" + i3.ToString();
-                        strNodeText = "Dział " + i3.ToString().PadLeft(2, '0') + " - " + line;
 
                         if (node.Length != 0)
                             node[0].Nodes.Add(strNode3, lineTrimmd);
@@ -341,7 +338,7 @@ namespace TaryfaTree
                     Thread th = new Thread(() => new BlueDesign.BlueFunctions().CloseMessageBox(10000, " "));
                     th.Start();
 
-                    DialogResult result = MessageBox.Show("Wpisz co najmniej to 2 znaki !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("Wpisz co najmniej to 2 znaki !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                     th.Abort();
                 }
