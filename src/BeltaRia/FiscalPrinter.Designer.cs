@@ -54,13 +54,13 @@ namespace BeltaRia
             this.lblNabywcaNIP = new System.Windows.Forms.Label();
             this.txtNabywcaNIP = new System.Windows.Forms.TextBox();
             this.grbSprzedawca = new System.Windows.Forms.GroupBox();
-            this.lblExpDate = new System.Windows.Forms.Label();
+            this.lblSprzedawcaTelefon = new System.Windows.Forms.Label();
             this.txtSprzedawcaTelefon = new System.Windows.Forms.TextBox();
-            this.lblSerNo = new System.Windows.Forms.Label();
+            this.lblSprzedawcaNIP = new System.Windows.Forms.Label();
             this.txtSprzedawcaNIP = new System.Windows.Forms.TextBox();
-            this.lblIssuer = new System.Windows.Forms.Label();
+            this.lblSprzedawcaAdres = new System.Windows.Forms.Label();
             this.txtSprzedawcaAdres = new System.Windows.Forms.TextBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblSprzedawcaNazwa = new System.Windows.Forms.Label();
             this.txtSprzedawcaNazwa = new System.Windows.Forms.TextBox();
             this.tabFaktura = new System.Windows.Forms.TabPage();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -572,13 +572,13 @@ namespace BeltaRia
             // 
             // grbSprzedawca
             // 
-            this.grbSprzedawca.Controls.Add(this.lblExpDate);
+            this.grbSprzedawca.Controls.Add(this.lblSprzedawcaTelefon);
             this.grbSprzedawca.Controls.Add(this.txtSprzedawcaTelefon);
-            this.grbSprzedawca.Controls.Add(this.lblSerNo);
+            this.grbSprzedawca.Controls.Add(this.lblSprzedawcaNIP);
             this.grbSprzedawca.Controls.Add(this.txtSprzedawcaNIP);
-            this.grbSprzedawca.Controls.Add(this.lblIssuer);
+            this.grbSprzedawca.Controls.Add(this.lblSprzedawcaAdres);
             this.grbSprzedawca.Controls.Add(this.txtSprzedawcaAdres);
-            this.grbSprzedawca.Controls.Add(this.label1);
+            this.grbSprzedawca.Controls.Add(this.lblSprzedawcaNazwa);
             this.grbSprzedawca.Controls.Add(this.txtSprzedawcaNazwa);
             this.grbSprzedawca.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.grbSprzedawca.Location = new System.Drawing.Point(6, 14);
@@ -588,16 +588,16 @@ namespace BeltaRia
             this.grbSprzedawca.TabStop = false;
             this.grbSprzedawca.Text = "Sprzedawca:";
             // 
-            // lblExpDate
+            // lblSprzedawcaTelefon
             // 
-            this.lblExpDate.AutoSize = true;
-            this.lblExpDate.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.lblExpDate.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.lblExpDate.Location = new System.Drawing.Point(5, 59);
-            this.lblExpDate.Name = "lblExpDate";
-            this.lblExpDate.Size = new System.Drawing.Size(71, 14);
-            this.lblExpDate.TabIndex = 17;
-            this.lblExpDate.Text = "Telefon/Faks:";
+            this.lblSprzedawcaTelefon.AutoSize = true;
+            this.lblSprzedawcaTelefon.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lblSprzedawcaTelefon.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.lblSprzedawcaTelefon.Location = new System.Drawing.Point(5, 59);
+            this.lblSprzedawcaTelefon.Name = "lblSprzedawcaTelefon";
+            this.lblSprzedawcaTelefon.Size = new System.Drawing.Size(71, 14);
+            this.lblSprzedawcaTelefon.TabIndex = 17;
+            this.lblSprzedawcaTelefon.Text = "Telefon/Faks:";
             // 
             // txtSprzedawcaTelefon
             // 
@@ -610,15 +610,15 @@ namespace BeltaRia
             this.txtSprzedawcaTelefon.TabIndex = 2;
             this.txtSprzedawcaTelefon.TabStop = false;
             // 
-            // lblSerNo
+            // lblSprzedawcaNIP
             // 
-            this.lblSerNo.AutoSize = true;
-            this.lblSerNo.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.lblSerNo.Location = new System.Drawing.Point(261, 9);
-            this.lblSerNo.Name = "lblSerNo";
-            this.lblSerNo.Size = new System.Drawing.Size(25, 14);
-            this.lblSerNo.TabIndex = 15;
-            this.lblSerNo.Text = "Nip:";
+            this.lblSprzedawcaNIP.AutoSize = true;
+            this.lblSprzedawcaNIP.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.lblSprzedawcaNIP.Location = new System.Drawing.Point(261, 9);
+            this.lblSprzedawcaNIP.Name = "lblSprzedawcaNIP";
+            this.lblSprzedawcaNIP.Size = new System.Drawing.Size(25, 14);
+            this.lblSprzedawcaNIP.TabIndex = 15;
+            this.lblSprzedawcaNIP.Text = "Nip:";
             // 
             // txtSprzedawcaNIP
             // 
@@ -631,16 +631,16 @@ namespace BeltaRia
             this.txtSprzedawcaNIP.TabIndex = 3;
             this.txtSprzedawcaNIP.TabStop = false;
             // 
-            // lblIssuer
+            // lblSprzedawcaAdres
             // 
-            this.lblIssuer.AutoSize = true;
-            this.lblIssuer.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.lblIssuer.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.lblIssuer.Location = new System.Drawing.Point(36, 42);
-            this.lblIssuer.Name = "lblIssuer";
-            this.lblIssuer.Size = new System.Drawing.Size(40, 14);
-            this.lblIssuer.TabIndex = 13;
-            this.lblIssuer.Text = "Adres:";
+            this.lblSprzedawcaAdres.AutoSize = true;
+            this.lblSprzedawcaAdres.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lblSprzedawcaAdres.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.lblSprzedawcaAdres.Location = new System.Drawing.Point(36, 42);
+            this.lblSprzedawcaAdres.Name = "lblSprzedawcaAdres";
+            this.lblSprzedawcaAdres.Size = new System.Drawing.Size(40, 14);
+            this.lblSprzedawcaAdres.TabIndex = 13;
+            this.lblSprzedawcaAdres.Text = "Adres:";
             // 
             // txtSprzedawcaAdres
             // 
@@ -656,16 +656,16 @@ namespace BeltaRia
             this.txtSprzedawcaAdres.TabIndex = 1;
             this.txtSprzedawcaAdres.TabStop = false;
             // 
-            // label1
+            // lblSprzedawcaNazwa
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label1.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.label1.Location = new System.Drawing.Point(31, 26);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(45, 14);
-            this.label1.TabIndex = 10;
-            this.label1.Text = "Nazwa:";
+            this.lblSprzedawcaNazwa.AutoSize = true;
+            this.lblSprzedawcaNazwa.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lblSprzedawcaNazwa.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.lblSprzedawcaNazwa.Location = new System.Drawing.Point(31, 26);
+            this.lblSprzedawcaNazwa.Name = "lblSprzedawcaNazwa";
+            this.lblSprzedawcaNazwa.Size = new System.Drawing.Size(45, 14);
+            this.lblSprzedawcaNazwa.TabIndex = 10;
+            this.lblSprzedawcaNazwa.Text = "Nazwa:";
             // 
             // txtSprzedawcaNazwa
             // 
@@ -1471,13 +1471,13 @@ namespace BeltaRia
         private System.Windows.Forms.Label lblNabywcaNIP;
         private System.Windows.Forms.TextBox txtNabywcaNIP;
         private System.Windows.Forms.GroupBox grbSprzedawca;
-        private System.Windows.Forms.Label lblExpDate;
+        private System.Windows.Forms.Label lblSprzedawcaTelefon;
         private System.Windows.Forms.TextBox txtSprzedawcaTelefon;
-        private System.Windows.Forms.Label lblSerNo;
+        private System.Windows.Forms.Label lblSprzedawcaNIP;
         private System.Windows.Forms.TextBox txtSprzedawcaNIP;
-        private System.Windows.Forms.Label lblIssuer;
+        private System.Windows.Forms.Label lblSprzedawcaAdres;
         private System.Windows.Forms.TextBox txtSprzedawcaAdres;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblSprzedawcaNazwa;
         private System.Windows.Forms.TextBox txtSprzedawcaNazwa;
         private System.Windows.Forms.Button btnWczytajXML;
         private System.Windows.Forms.Button cmbAnuluj;
