@@ -403,7 +403,7 @@ namespace BeltaRia
                         if (ReceiptPrinted == "1")
                         {
                             // Button2 makes "No" the default, so pressing Enter does not reprint.
-                            DialogResult answer = MessageBox.Show(String.Format("Ten paragon był już wysłany do drukarki.\nCzy napewno chcesz go ponownie wydrukować ?"), "Pytanie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
+                            DialogResult answer = MessageBox.Show("Ten paragon był już wysłany do drukarki.\nCzy napewno chcesz go ponownie wydrukować ?", "Pytanie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
                             if (answer == System.Windows.Forms.DialogResult.No)
                             {
                                 return;
@@ -616,13 +616,13 @@ namespace BeltaRia
                             //-- Raport miesieczny
                             case "RaportMiesieczny":
                                 // su is 1 when "Tylko podsumowanie" is checked, otherwise 0.
-                                CommandStr = "monthlyrep; da" + dtpDataOd.Text + "\tsu" + String.Format("{0}", chkRaportPods.Checked ? "1" : "0");
+                                CommandStr = "monthlyrep; da" + dtpDataOd.Text + "\tsu" + (chkRaportPods.Checked ? "1" : "0");
                                 txlines.Add(CommandStr);
                                 break;
 
                             //-- Raport okresowy
                             case "RaportOkresowy":
-                                CommandStr = "periodicrepbydates; fd" + dtpDataOd.Text + "\ttd" + dtpDataDo.Text + "\tsu" + String.Format("{0}", chkRaportPods.Checked ? "1" : "0");
+                                CommandStr = "periodicrepbydates; fd" + dtpDataOd.Text + "\ttd" + dtpDataDo.Text + "\tsu" + (chkRaportPods.Checked ? "1" : "0");
                                 txlines.Add(CommandStr);
                                 break;
 
@@ -794,7 +794,7 @@ namespace BeltaRia
 
                                 //-- Parametry paragonu
                                 //-- Inicjalizacja transakcji sprzedaży na drukarce
-                                CommandStr = String.Format("trinit; bm0");
+                                CommandStr = "trinit; bm0";
                                 txlines.Add(CommandStr);
 
                                 //-- Parametry paragonu
