@@ -22,7 +22,7 @@ namespace TaryfaTree
         /// </summary>
         public static class Globals
         {
-            public static string btFooter = "Copyright " + "\u00a9" + " ValleDor - Jan Nowak " + DateTime.Now.ToString("yyyy");
+            public static string btFooter = "Copyright © ValleDor - Jan Nowak " + DateTime.Now.ToString("yyyy");
             public static string btTitle = "BeltaRia - Taryfa celna INTRASTAT (028)";
             public static bool lAdminMode = false;
             public static string cStartLocation = "";
