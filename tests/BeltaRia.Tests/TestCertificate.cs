@@ -22,7 +22,9 @@ namespace BeltaRia.Tests
             string folder = Ui.TempFolder("certstore");
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
             string key = Path.Combine(folder, "key.pem"), cert = Path.Combine(folder, "cert.pem"), pfx = Path.Combine(folder, "test.pfx");
-            Run("openssl", $"req -x509 -newkey rsa:2048 -nodes -days 3650 -subj \"/CN=Jan Testowy/O=Firma Testowa\" -keyout {key} -out {cert}");
+            // A fixed serial: for a random one starting with a zero byte, openssl prints it without
+            // that byte while SerialNumber keeps it.
+            Run("openssl", $"req -x509 -newkey rsa:2048 -nodes -days 3650 -set_serial 0x4A1B2C3D -subj \"/CN=Jan Testowy/O=Firma Testowa\" -keyout {key} -out {cert}");
             Run("openssl", $"pkcs12 -export -in {cert} -inkey {key} -out {pfx} -passout pass:test -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1");
             Run("certmgr", $"-add -c -p test My {pfx}");
             Run("certmgr", $"-importKey -p test My {pfx}");
